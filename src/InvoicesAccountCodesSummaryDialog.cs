@@ -70,11 +70,9 @@ namespace Dalnezo.InvoiceManagement.Dialogs
 		}
 
 		#region event handlers
-		/// <summary>
-		/// Currently has an empty body.
-		/// </summary>
-		private void FillGrid()
+		private void FillGrid(int invoiceNrLower, int invoiceNrUpper, int recordLimit)
 		{
+			this.gvInvoices.DataSource = InvoicesAccountCodesSummaryData.Load(invoiceNrLower, invoiceNrUpper, recordLimit);
 		}
 
 		/// <summary>
@@ -113,6 +111,8 @@ namespace Dalnezo.InvoiceManagement.Dialogs
 						String.Format("Could not convert Record Limit {0} to Integer equivalent. Please enter appropriate number there", this.tbxRecordLimit.Text), "Information", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, DefaultableBoolean.Default));
 				return;
 			}
+
+			FillGrid(invoiceNrLower, invoiceNrUpper, recordLimit);
 		}
 
 		private void OnClearInputButton(object sender, ToolClickEventArgs e)
@@ -163,7 +163,7 @@ namespace Dalnezo.InvoiceManagement.Dialogs
 				appearance.ForeColor = Color.Blue;
 				e.Layout.Bands[0].Override.SummaryFooterCaptionVisible = DefaultableBoolean.False;
 				Infragistics.Win.UltraWinGrid.SummarySettings summarySettings = e.Layout.Bands[0].Summaries.Add(_nrInvoicesSummary,
-					SummaryType.Sum, e.Layout.Bands[0].Columns[_invoiceNrColumn]);
+					SummaryType.Count, e.Layout.Bands[0].Columns[_invoiceNrColumn]);
 				summarySettings.Appearance = appearance;
 				CreateProductSummaries(e.Layout.Bands[0]);
 				CreateProductSummaries(e.Layout.Bands[_invoiceLineItemsBand]);
@@ -374,6 +374,15 @@ namespace Dalnezo.InvoiceManagement.Dialogs
 			this.tbmgrInvoicesAccountCodesSummary.DockWithinContainer = this;
 			this.tbmgrInvoicesAccountCodesSummary.DockWithinContainerBaseType = typeof(System.Windows.Forms.Form);
 			this.tbmgrInvoicesAccountCodesSummary.ShowFullMenusDelay = 500;
+			this.tbmgrInvoicesAccountCodesSummary.ToolClick += (sender, e) =>
+			{
+				switch (e.Tool.Key)
+				{
+					case "SearchButton": OnSearchButton(sender, e); break;
+					case "ClearInputButton": OnClearInputButton(sender, e); break;
+					case "ExportToExcelButton": OnExportToExcelButton(sender, e); break;
+				}
+			};
 			ultraToolbar1.DockedColumn = 0;
 			ultraToolbar1.DockedRow = 0;
 			controlContainerTool1.ControlName = "tbxInvoiceNrLower";
