@@ -58,6 +58,7 @@ namespace Dalnezo.InvoiceManagement.Dialogs
 		private Infragistics.Win.UltraWinEditors.UltraTextEditor tbxRecordLimit;
 		private Infragistics.Win.UltraMessageBox.UltraMessageBoxManager mbmgrInvoicesAccountCodesSummary;
 		private Infragistics.Win.UltraWinGrid.UltraGrid gvInvoices;
+		private Infragistics.Win.UltraWinGrid.ExcelExport.UltraGridExcelExporter gridExcelExporter;
 		private System.ComponentModel.IContainer components = null;
 		#endregion
 
@@ -142,6 +143,8 @@ namespace Dalnezo.InvoiceManagement.Dialogs
 							"File name must not be empty", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, DefaultableBoolean.False));
 					return;
 				}
+
+				this.gridExcelExporter.Export(this.gvInvoices, saveFileDialog.FileName);
 			}
 		}
 
@@ -359,6 +362,7 @@ namespace Dalnezo.InvoiceManagement.Dialogs
 			this._InvoicesAccountCodesSummaryDialog_Toolbars_Dock_Area_Top = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
 			this._InvoicesAccountCodesSummaryDialog_Toolbars_Dock_Area_Bottom = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
 			this.mbmgrInvoicesAccountCodesSummary = new Infragistics.Win.UltraMessageBox.UltraMessageBoxManager(this.components);
+			this.gridExcelExporter = new Infragistics.Win.UltraWinGrid.ExcelExport.UltraGridExcelExporter(this.components);
 			((System.ComponentModel.ISupportInitialize)(this.tbmgrInvoicesAccountCodesSummary)).BeginInit();
 			this.InvoicesAccountCodesSummaryDialog_Fill_Panel.ClientArea.SuspendLayout();
 			this.InvoicesAccountCodesSummaryDialog_Fill_Panel.SuspendLayout();

@@ -164,5 +164,32 @@ namespace Dalnezo.InvoiceManagement.Tests
 			Assert.Equal(3.5m, Total("A"));
 			Assert.Equal(4m, Total("B"));
 		}
+
+		[Fact]
+		public void ExportWritesTheGridToTheChosenXlsFile()
+		{
+			string fileName = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xls");
+			RunOnSta((dialog, toolbar) =>
+			{
+				Search(toolbar, "1001", "1002", "10");
+				AnswerModalForms(form =>
+				{
+					Descendants(form).OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
+					Descendants(form).OfType<Button>().First(button => button.Text.Replace("&", "") == "Save").PerformClick();
+				});
+				toolbar.Items["ExportToExcelButton"].PerformClick();
+			});
+			using (FileStream stream = File.OpenRead(fileName))
+			{
+				ISheet sheet = new HSSFWorkbook(stream).GetSheetAt(0);
+				string[] Row(int index) => sheet.GetRow(index).Cells.Select(cell => cell.ToString()).ToArray();
+				Assert.Equal(new[] { "Invoice Date", "Invoice Number", "T", "Company", "Currency", "Tax Class", "Net", "Gross", "4000", "4400" }, Row(0));
+				Assert.Equal(DateTime.Parse("2026-11-02 09:15"), sheet.GetRow(1).GetCell(0).DateCellValue);
+				Assert.Equal(CellType.Numeric, sheet.GetRow(1).GetCell(6).CellType);
+				Assert.Equal("Freight", sheet.GetRow(4).GetCell(3).StringCellValue);
+				Assert.Equal("Borealis Ltd", sheet.GetRow(5).GetCell(3).StringCellValue);
+				Assert.Equal(new[] { "2", "350.5", "419.6", "60", "290.5" }, Row(8));
+			}
+		}
 	}
 }
