@@ -201,6 +201,7 @@ namespace Infragistics.Win.UltraWinGrid
 		public UltraGrid()
 		{
 			Controls.AddRange(new Control[] { _rowsView, _totals, _childRowsView });
+			_rowsView.CurrentCellChanged += (sender, e) => ShowChildRows();
 		}
 
 		public event InitializeLayoutEventHandler InitializeLayout;
@@ -221,11 +222,10 @@ namespace Infragistics.Win.UltraWinGrid
 				DisplayLayout.Bands.AddRange(dataSet.Relations.Cast<DataRelation>().Select(relation => new UltraGridBand(relation.RelationName, relation.ChildTable, relation)));
 				InitializeLayout?.Invoke(this, new InitializeLayoutEventArgs(DisplayLayout));
 				Rows = CreateRows(DisplayLayout.Bands[0], dataSet.Tables[0].Rows.Cast<DataRow>());
-				BindingSource rowsSource = new BindingSource(dataSet, dataSet.Tables[0].TableName);
-				Show(_rowsView, DisplayLayout.Bands[0], rowsSource);
-				UltraGridBand childBand = DisplayLayout.Bands.Skip(1).FirstOrDefault();
-				if (childBand != null)
-					Show(_childRowsView, childBand, new BindingSource(rowsSource, childBand.Key));
+				Show(_rowsView, DisplayLayout.Bands[0], dataSet.Tables[0]);
+				if (DisplayLayout.Bands.Count > 1)
+					Show(_childRowsView, DisplayLayout.Bands[1], null);
+				ShowChildRows();
 				_totals.Text = String.Join("    ", DisplayLayout.Bands[0].Summaries.Select(summary =>
 					summary.SourceColumn.Key + ": " + summary.FormatValue(Rows.SummaryValues[summary.Key])));
 			}
@@ -260,7 +260,18 @@ namespace Infragistics.Win.UltraWinGrid
 			}
 		}
 
-		private static void Show(DataGridView view, UltraGridBand band, BindingSource source)
+		/// <summary>
+		/// Shows the rows of the first child band under the selected row of band 0. While a new data
+		/// source is bound, the selected row can still be one of the old source's.
+		/// </summary>
+		private void ShowChildRows()
+		{
+			DataRelation relation = DisplayLayout.Bands.Skip(1).FirstOrDefault()?.ParentRelation;
+			if (_rowsView.CurrentRow?.DataBoundItem is DataRowView row && row.Row.Table == relation?.ParentTable)
+				_childRowsView.DataSource = row.CreateChildView(relation);
+		}
+
+		private static void Show(DataGridView view, UltraGridBand band, object source)
 		{
 			view.AutoGenerateColumns = false;
 			view.Columns.Clear();
