@@ -194,7 +194,7 @@ namespace Infragistics.Win.UltraWinGrid
 	public class UltraGrid : Control, ISupportInitialize
 	{
 		private readonly DataGridView _rowsView = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false };
-		private readonly Label _totals = new Label { Dock = DockStyle.Bottom, Height = 22, Name = "Totals" };
+		private readonly Label _totals = new Label { Dock = DockStyle.Bottom, Height = 22 };
 		private readonly DataGridView _childRowsView = new DataGridView { Dock = DockStyle.Bottom, Height = 200, AllowUserToAddRows = false };
 		private object _dataSource;
 

@@ -13,7 +13,7 @@ namespace Dalnezo.InvoiceManagement.Libraries
 	/// </summary>
 	public static class InvoicesAccountCodesSummaryData
 	{
-		public const string InvoiceLineItemsRelation = "Invoice Line Items";
+		private const string _invoiceLineItemsRelation = "Invoice Line Items";
 
 		private const string _rangeCondition = "invoice_number BETWEEN @lower AND @upper ORDER BY invoice_number LIMIT @limit";
 
@@ -33,7 +33,7 @@ namespace Dalnezo.InvoiceManagement.Libraries
 			{
 				DataTable invoices = Fill(dataSet, connection, "Invoices", _invoicesQuery, invoiceNrLower, invoiceNrUpper, recordLimit);
 				DataTable lineItems = Fill(dataSet, connection, "InvoiceLineItems", _lineItemsQuery, invoiceNrLower, invoiceNrUpper, recordLimit);
-				DataRelation relation = dataSet.Relations.Add(InvoiceLineItemsRelation, invoices.Columns["Invoice Number"], lineItems.Columns["Invoice Number"]);
+				DataRelation relation = dataSet.Relations.Add(_invoiceLineItemsRelation, invoices.Columns["Invoice Number"], lineItems.Columns["Invoice Number"]);
 				foreach (string accountCode in lineItems.Rows.Cast<DataRow>().Select(item => (string)item["account_code"]).Distinct().OrderBy(code => code))
 				{
 					invoices.Columns.Add(accountCode, typeof(decimal));
