@@ -125,7 +125,7 @@ namespace Dalnezo.InvoiceManagement.Dialogs
 
 		private void OnExportToExcelButton(object sender, ToolClickEventArgs e)
 		{
-			SaveFileDialog saveFileDialog = new SaveFileDialog();
+			using SaveFileDialog saveFileDialog = new SaveFileDialog();
 			// Filter index 1 selects the first pair, the .xls filter.
 			saveFileDialog.Filter = "xls files (*.xls)|*.xls|All files (*.*)|*.*";
 			saveFileDialog.FilterIndex = 1;
