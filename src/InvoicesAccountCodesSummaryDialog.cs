@@ -193,27 +193,27 @@ namespace Dalnezo.InvoiceManagement.Dialogs
 			SetupGridColumn(_grossColumn, lightGreenBackground, 80);
 			SetupGridColumn(_netColumn, lightGreenBackground, 80);
 
-			Color lightBlueBackground = Color.LightCyan;
-			SetupGridColumn(_invoiceLineItemsBand, _orderNumberColumn, lightBlueBackground, 100);
-			SetupGridColumn(_invoiceLineItemsBand, _descriptionColumn, lightBlueBackground, 300);
-			SetupGridColumn(_invoiceLineItemsBand, _orderStateColumn, lightBlueBackground, 100);
+			Color lightCyanBackground = Color.LightCyan;
+			SetupGridColumn(_invoiceLineItemsBand, _orderNumberColumn, lightCyanBackground, 100);
+			SetupGridColumn(_invoiceLineItemsBand, _descriptionColumn, lightCyanBackground, 300);
+			SetupGridColumn(_invoiceLineItemsBand, _orderStateColumn, lightCyanBackground, 100);
 			// Tax Class exists in both bands, so the band name decides which one is styled here.
 			// Band 0 is handled separately above.
-			SetupGridColumn(_invoiceLineItemsBand, _taxClassColumn, lightBlueBackground, 80);
-			SetupGridColumn(_invoiceLineItemsBand, _paymentMethodColumn, lightBlueBackground, 90);
-			SetupGridColumn(_invoiceLineItemsBand, _vatIdColumn, lightBlueBackground, 80);
+			SetupGridColumn(_invoiceLineItemsBand, _taxClassColumn, lightCyanBackground, 80);
+			SetupGridColumn(_invoiceLineItemsBand, _paymentMethodColumn, lightCyanBackground, 90);
+			SetupGridColumn(_invoiceLineItemsBand, _vatIdColumn, lightCyanBackground, 80);
 			// A band name given as an index must match the child band key exactly, or the lookup
 			// fails.
 			UltraGridColumn orderCreatedAtColumn = this.gvInvoices.DisplayLayout.Bands[_invoiceLineItemsBand].Columns[_orderCreatedAtColumn];
-			SetupGridColumn(orderCreatedAtColumn, lightBlueBackground, 90);
+			SetupGridColumn(orderCreatedAtColumn, lightCyanBackground, 90);
 			orderCreatedAtColumn.MaskInput = _dateTimeFormat;
 			orderCreatedAtColumn.Format = _dateTimeFormat;
 
 			// Decimal columns are styled last, so their colour, right alignment and width of 120
 			// replace earlier settings. Gross and Net end up orange and 120 wide, not light green
 			// and 80.
-			SetupDecimalRows(e.Layout.Bands[0].Columns, Color.Orange);
-			SetupDecimalRows(e.Layout.Bands[_invoiceLineItemsBand].Columns, Color.Bisque);
+			SetupDecimalColumns(e.Layout.Bands[0].Columns, Color.Orange);
+			SetupDecimalColumns(e.Layout.Bands[_invoiceLineItemsBand].Columns, Color.Bisque);
 		}
 		/// <summary>
 		/// Adds a custom-calculated total for each decimal column in the band. The total sits under
@@ -238,23 +238,23 @@ namespace Dalnezo.InvoiceManagement.Dialogs
 					// ProductColumnSummary_0, ProductColumnSummary_1, and so on. The counter
 					// restarts for each band, which is fine because each band has its own
 					// Summaries collection.
-					SummarySettings summaryColumn = band.Summaries.Add(_productColumnSummary + "_" + ctr++,
+					SummarySettings summarySettings = band.Summaries.Add(_productColumnSummary + "_" + ctr++,
 						SummaryType.Custom, customCalculator, column, SummaryPosition.UseSummaryPositionColumn, null);
 					// Without a position column, the total would not line up under the column it
 					// sums.
-					summaryColumn.SummaryPositionColumn = column;
+					summarySettings.SummaryPositionColumn = column;
 
-					summaryColumn.Appearance = decimalSummaryAppearance;
-					summaryColumn.Appearance.TextHAlign = HAlign.Right;
-					summaryColumn.DisplayFormat = _columnSummaryDisplayFormat;
+					summarySettings.Appearance = decimalSummaryAppearance;
+					summarySettings.Appearance.TextHAlign = HAlign.Right;
+					summarySettings.DisplayFormat = _columnSummaryDisplayFormat;
 					// |= keeps any display area already set and adds the fixed top area.
-					summaryColumn.SummaryDisplayArea |= SummaryDisplayAreas.TopFixed;
+					summarySettings.SummaryDisplayArea |= SummaryDisplayAreas.TopFixed;
 				}
 
 			}
 		}
 
-		private void SetupDecimalRows(ColumnsCollection columns, Color backgroundColor)
+		private void SetupDecimalColumns(ColumnsCollection columns, Color backgroundColor)
 		{
 			foreach (var column in columns)
 			{
@@ -289,14 +289,14 @@ namespace Dalnezo.InvoiceManagement.Dialogs
 
 		private void SetupGridColumn(string bandName, string columnName, Color backgroundColor, int width)
 		{
-			UltraGridColumn orderCreatedAtColumn = this.gvInvoices.DisplayLayout.Bands[bandName].Columns[columnName];
-			SetupGridColumn(orderCreatedAtColumn, backgroundColor, width);
+			UltraGridColumn column = this.gvInvoices.DisplayLayout.Bands[bandName].Columns[columnName];
+			SetupGridColumn(column, backgroundColor, width);
 		}
 
 		private void SetupGridColumn(string columnName, Color backgroundColor, int width)
 		{
-			UltraGridColumn orderCreatedAtColumn = this.gvInvoices.DisplayLayout.Bands[0].Columns[columnName];
-			SetupGridColumn(orderCreatedAtColumn, backgroundColor, width);
+			UltraGridColumn column = this.gvInvoices.DisplayLayout.Bands[0].Columns[columnName];
+			SetupGridColumn(column, backgroundColor, width);
 		}
 
 		#endregion
