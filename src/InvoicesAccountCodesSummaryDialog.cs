@@ -289,14 +289,12 @@ namespace Dalnezo.InvoiceManagement.Dialogs
 
 		private void SetupGridColumn(string bandName, string columnName, Color backgroundColor, int width)
 		{
-			UltraGridColumn column = this.gvInvoices.DisplayLayout.Bands[bandName].Columns[columnName];
-			SetupGridColumn(column, backgroundColor, width);
+			SetupGridColumn(this.gvInvoices.DisplayLayout.Bands[bandName].Columns[columnName], backgroundColor, width);
 		}
 
 		private void SetupGridColumn(string columnName, Color backgroundColor, int width)
 		{
-			UltraGridColumn column = this.gvInvoices.DisplayLayout.Bands[0].Columns[columnName];
-			SetupGridColumn(column, backgroundColor, width);
+			SetupGridColumn(this.gvInvoices.DisplayLayout.Bands[0].Columns[columnName], backgroundColor, width);
 		}
 
 		#endregion
